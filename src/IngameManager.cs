@@ -312,6 +312,8 @@ public class IngameManager : MonoBehaviour
 		{
 			GameFinish = GameObject.FindWithTag ("Finish");
 		}
+		InvokeRepeating ("GenarateStartTraffic", 0.5f, 0.5f);
+		InvokeRepeating ("GenarateEndTraffic", 0.5f, 0.5f);
 		// Runs last in Start so the driving canvas already exists when it is searched for by name.
 		ChineseInGame ();
 	}
