@@ -49,8 +49,8 @@ public static class Program
 					Engine.Frame();
 					Input.keyDown = KeyCode.None;
 					break;
-				case "enter": Contact(a[1], a[2], "OnTriggerEnter", Find(a[2]).GetComponent<Collider>(), Find(a[1]).GetComponent<Collider>()); break;
-				case "hit": Contact(a[1], a[2], "OnCollisionEnter", new Collision(), new Collision()); break;
+				case "enter": Contact(a[1], a[2], true); break;
+				case "hit": Contact(a[1], a[2], false); break;
 				case "show": Console.Write(Show()); break;
 				default: Console.WriteLine("unknown command: " + a[0]); break;
 			}
@@ -81,8 +81,8 @@ public static class Program
 		for (int i = 0; i < Math.Round(seconds / Engine.Step); i++) Engine.Frame();
 	}
 
-	/// <summary>Tells both scripts of a contact, as Unity does, when both colliders are on.</summary>
-	static void Contact(string first, string second, string message, object toFirst, object toSecond)
+	/// <summary>Tells the scripts of both objects of a trigger contact or a collision, as Unity does, when both colliders are on.</summary>
+	static void Contact(string first, string second, bool trigger)
 	{
 		GameObject a = Find(first), b = Find(second);
 		Collider ca = a.GetComponent<Collider>(), cb = b.GetComponent<Collider>();
@@ -91,8 +91,8 @@ public static class Program
 			Console.WriteLine("no contact: both need a collider that is on");
 			return;
 		}
-		a.SendMessage(message, toFirst);
-		b.SendMessage(message, toSecond);
+		a.SendMessage(trigger ? "OnTriggerEnter" : "OnCollisionEnter", trigger ? cb : (object)new Collision());
+		b.SendMessage(trigger ? "OnTriggerEnter" : "OnCollisionEnter", trigger ? ca : (object)new Collision());
 		Engine.Frame();
 	}
 

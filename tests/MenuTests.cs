@@ -96,12 +96,12 @@ public class MenuTests
 	{
 		Start("Menu");
 		Do("tap Menu MultiPlayer");
-		Assert.Equal(new[] { 0.4f, 0.5f, 0.8f, 0.3f }, new[] { Fill("Upgrade/Speed"), Fill("Upgrade/Handling"), Fill("Upgrade/Braking"), Fill("Upgrade/Bumping") });
+		Assert.Equal(new[] { 0.4f, 0.5f, 0.8f, 0.3f }, Stats());
 		Assert.False(Shown("Upgrade/PrevBtn"));
 		Do("tap Upgrade NextClick");
 		Assert.True(Shown("Upgrade/Bus2"));
 		Assert.False(Shown("Upgrade/Bus1"));
-		Assert.Equal(new[] { 0.3f, 0.6f, 0.4f, 0.7f }, new[] { Fill("Upgrade/Speed"), Fill("Upgrade/Handling"), Fill("Upgrade/Braking"), Fill("Upgrade/Bumping") });
+		Assert.Equal(new[] { 0.3f, 0.6f, 0.4f, 0.7f }, Stats());
 		Assert.Equal("5000", Text("Upgrade/PlayBtn/PlayText"));
 		Assert.True(Shown("Upgrade/PrevBtn"));
 		Assert.True(At("Upgrade/Bus2").localPosition.x < -0.9f);

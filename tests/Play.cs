@@ -43,6 +43,8 @@ static class Play
 	public static bool Shown(string path) { return At(path).gameObject.activeInHierarchy; }
 	public static string Text(string path) { return At(path).GetComponent<Text>().text; }
 	public static float Fill(string path) { return At(path).GetComponent<Image>().fillAmount; }
+	/// <summary>The upgrade page's four stat bars: speed, handling, braking, bumping.</summary>
+	public static float[] Stats() { return new[] { Fill("Upgrade/Speed"), Fill("Upgrade/Handling"), Fill("Upgrade/Braking"), Fill("Upgrade/Bumping") }; }
 	public static bool Playing(string sound) { return At("SoundManager/" + sound).GetComponent<AudioSource>().isPlaying; }
 	public static T Get<T>(string name) { return GameObject.Find(name).GetComponent<T>(); }
 	public static int Count(string prefix) { return Engine.Objects.Count(g => g.activeInHierarchy && g.name.StartsWith(prefix) && g.name.EndsWith("(Clone)")); }

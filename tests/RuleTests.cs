@@ -74,7 +74,7 @@ public class RuleTests
 		for (int i = 0; i < 7; i++) Do("tap Upgrade NextClick", "wait 0.5");
 		Assert.True(Shown("Upgrade/Bus7"));
 		Assert.False(Shown("Upgrade/NextBtn"));
-		Assert.Equal(new[] { 0.5f, 0.8f, 0.5f, 0.6f }, new[] { Fill("Upgrade/Speed"), Fill("Upgrade/Handling"), Fill("Upgrade/Braking"), Fill("Upgrade/Bumping") });
+		Assert.Equal(new[] { 0.5f, 0.8f, 0.5f, 0.6f }, Stats());
 		for (int i = 0; i < 7; i++) Do("tap Upgrade PrevClick", "wait 0.5");
 		Assert.True(Shown("Upgrade/Bus1"));
 		Assert.False(Shown("Upgrade/PrevBtn"));

@@ -101,9 +101,8 @@ namespace UnityEngine
 		{
 			string scene = pendingScene;
 			pendingScene = null;
-			foreach (GameObject g in Objects.Where(g => g.activeInHierarchy).ToList())
-				foreach (MonoBehaviour m in g.components.OfType<MonoBehaviour>())
-					if (m.awoken && m.enabled) m.Call("OnDisable");
+			foreach (GameObject root in Objects.Where(g => g.transform.parent == null && g.activeSelf).ToList())
+				Walk(root.transform, false);
 			foreach (GameObject g in objects)
 			{
 				g.destroyed = true;
