@@ -110,7 +110,7 @@ public class CameraMovementHandler : MonoBehaviour
 				Touch t1 = Input.touches[0];
 				Touch t2 = Input.touches[1];
 				
-				if(t1.position.x > TouchLimit.x && t1.position.x < RightLimit && t2.position.x > TouchLimit.x && t2.position.x < RightLimit)
+				if(t1.position.x > TouchLimit.x && t1.position.x < RightLimit && t2.position.x > TouchLimit.x && t2.position.x < RightLimit && t1.position.y > TouchLimit.y && t1.position.y < UpLimit && t2.position.y > TouchLimit.y && t2.position.y < UpLimit)
 				{
 					isMultiTouchEnabled = true;
 				}

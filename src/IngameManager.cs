@@ -307,7 +307,7 @@ public class IngameManager : MonoBehaviour
 			ShowShieldPage ();
 		}
 
-		// Cached for traffic rotation. GenarateStartTraffic uses GameFinish without a null check.
+		// Cached for traffic rotation. GenarateStartTraffic checks GameFinish before it turns a car.
 		if (GameFinish == null && GameObject.FindWithTag ("Finish"))
 		{
 			GameFinish = GameObject.FindWithTag ("Finish");
@@ -345,9 +345,8 @@ public class IngameManager : MonoBehaviour
 				Transform TRAFFIC = (Transform)Instantiate (AllAiTraffic [StartTrafficIndex]);
                 TRAFFIC.gameObject.SetActive (true);
 				TRAFFIC.position = waypointsContainer.waypoints [PoisIndex].transform.position;
-                // This multiplies the current Euler angles by an angle in degrees, so the result
-                // depends on the prefab's starting rotation.
-                TRAFFIC.transform.eulerAngles *= Vector3.Angle(TRAFFIC.transform.position, GameFinish.transform.position);
+                // Faces the car toward the finish; without one it keeps the prefab's rotation.
+                if (GameFinish) TRAFFIC.LookAt (GameFinish.transform);
 				StartTrafficIndex++;
 				// Spaces traffic five waypoints apart along the track.
 				PoisIndex += 5;
@@ -558,7 +557,7 @@ public class IngameManager : MonoBehaviour
             Transform wheel3 = rccCanvas.transform.Find("Customization Panel/Wheels/Front Suspensions/Text");
             if (wheel3)
             {
-                wheel3.gameObject.GetComponent<Text>().text = "停止线";
+                wheel3.gameObject.GetComponent<Text>().text = "前悬挂";
             }
 
             // 后悬架

@@ -103,7 +103,7 @@ public class LevelSelectionPage : MonoBehaviour {
 					}
 					else{
 						 if (LevelnumberObj.name == "Level_Unlock")
-					   	 LevelnumberObj.SetActive (true);
+					   	 LevelnumberObj.SetActive (false);
 
 						if (LevelnumberObj.name == "Level_Lock")
 						LevelnumberObj.SetActive (true);

@@ -20,9 +20,9 @@ public class SoundManager : MonoBehaviour {
 	}
 	void OnDisable ()
 	{
-		// Other pages call staticscript_soundMgr without a null check, and this clears it whenever
-		// the object is disabled.
-		if(staticscript_soundMgr != null)
+		// Other pages call staticscript_soundMgr without a null check, so only the shared
+		// instance clears it when disabled.
+		if(staticscript_soundMgr == this)
 			staticscript_soundMgr = null;
 	}
 	void Start () 

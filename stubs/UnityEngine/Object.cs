@@ -220,5 +220,12 @@ namespace UnityEngine
 		}
 		public Transform FindChild(string name) { return Find(name); }
 		public void Rotate(Vector3 eulers) { eulerAngles += eulers; }
+		/// <summary>Turns the forward axis (z) toward the target, as Euler angles in 0..360 with no roll.</summary>
+		public void LookAt(Transform target)
+		{
+			Vector3 d = target.position - position;
+			float yaw = (float)(Math.Atan2(d.x, d.z) * 180 / Math.PI), pitch = (float)(Math.Atan2(-d.y, Math.Sqrt(d.x * d.x + d.z * d.z)) * 180 / Math.PI);
+			eulerAngles = new Vector3((pitch + 360) % 360, (yaw + 360) % 360, 0);
+		}
 	}
 }
