@@ -213,10 +213,11 @@ public class RaceTests
 		Vector3 end = GameObject.Find("AI_TRAFFIC_END").transform.position;
 		var cars = Engine.Objects.Where(g => g.name.StartsWith("Traffic") && g.activeSelf).ToList();
 		var track = GameObject.Find("Waypoints_TRACK").GetComponent<RCC_AIWaypointsContainer>().waypoints;
-		Assert.Equal(new[] { 0, 5, 10, 15 }.Select(i => track[i].position), cars.Where(c => c.transform.position != end).Select(c => c.transform.position));
+		var start = cars.Select(c => c.transform).Where(t => t.position != end).ToList();
+		Assert.Equal(new[] { 0, 5, 10, 15 }.Select(i => track[i].position), start.Select(t => t.position));
 		Assert.Equal(new[] { 80f, 70f, 60f }, cars.Where(c => c.transform.position == end).Select(c => c.GetComponent<RCC_AICarController>().maximumSpeed));
 		Vector3 finish = GameObject.Find("Finish").transform.position;
-		foreach (Transform car in cars.Select(c => c.transform).Where(t => t.position != end))
+		foreach (Transform car in start)
 		{
 			double yaw = car.eulerAngles.y * System.Math.PI / 180;
 			Assert.True(Vector3.Angle(new Vector3((float)System.Math.Sin(yaw), 0, (float)System.Math.Cos(yaw)), finish - car.position) < 0.01f);
