@@ -32,7 +32,7 @@ public class CheckTrigger : MonoBehaviour {
 	void Update () {
 		if(Input.GetKeyDown(KeyCode.Z) && Cube != null)
 		{
-			GameObject Cubo = (GameObject)Object.Instantiate(Cube);
+			GameObject Cubo = Object.Instantiate(Cube);
 			Temp++;
 			Cubo.name = "Cube_"+Temp;
 			Cubo.transform.position = gameObject.transform.position;

@@ -87,7 +87,7 @@ public class IngameManager : MonoBehaviour
 			pauseBtn.SetActive(true);
 			// CurrentLevel is 1-based, so level 1 uses AllLevels[0]. A level number above
 			// AllLevels.Length throws here.
-			_level = (GameObject)Instantiate (AllLevels [LevelSelectionPage.CurrentLevel - 1]);
+			_level = Instantiate (AllLevels [LevelSelectionPage.CurrentLevel - 1]);
 			_level.SetActive (true);
 		} else {
 			pauseBtn.SetActive(false);
@@ -104,7 +104,7 @@ public class IngameManager : MonoBehaviour
 			// Guards against a blank slot in the inspector array. If the slot is empty, no level
 			// is spawned in this mode.
 			if (AllLevels [LevelSelectionPage.CurrentLevel - 1] != null) {	
-				_level = (GameObject)Instantiate (AllLevels [LevelSelectionPage.CurrentLevel - 1]);
+				_level = Instantiate (AllLevels [LevelSelectionPage.CurrentLevel - 1]);
 				_level.SetActive (true);
 			}
 		}
@@ -244,7 +244,7 @@ public class IngameManager : MonoBehaviour
 			}
 			// UpgradePage.CurrentBusNo indexes ALLBUSES directly, so it must be 0-based and below
 			// the array length.
-			_player = (Transform)Instantiate (ALLBUSES [UpgradePage.CurrentBusNo]);
+			_player = Instantiate (ALLBUSES [UpgradePage.CurrentBusNo]);
 			_player.gameObject.SetActive (true);
 			_player.position = GameObject.Find ("Player_posi").transform.position;
 			if (_player.GetComponent<RCC_CarControllerV3> ()) {
@@ -266,7 +266,7 @@ public class IngameManager : MonoBehaviour
 
 			// Random.Range with ints excludes the upper bound, so any rival prefab in ALLAIBUSES
 			// can be picked.
-			_ai [0] = (Transform)Instantiate (ALLAIBUSES [Random.Range (0, ALLAIBUSES.Length)]);
+			_ai [0] = Instantiate (ALLAIBUSES [Random.Range (0, ALLAIBUSES.Length)]);
 			_ai [0].gameObject.SetActive (true);
 			_ai [0].position = GameObject.Find ("AI_Posi_1").transform.position;
 
@@ -342,7 +342,7 @@ public class IngameManager : MonoBehaviour
 		if (StartTrafficIndex <  AllAiTraffic.Length && StartTrafficPosi != null) {
 			
 			if (PoisIndex < waypointsContainer.waypoints.Count) {
-				Transform TRAFFIC = (Transform)Instantiate (AllAiTraffic [StartTrafficIndex]);
+				Transform TRAFFIC = Instantiate (AllAiTraffic [StartTrafficIndex]);
                 TRAFFIC.gameObject.SetActive (true);
 				TRAFFIC.position = waypointsContainer.waypoints [PoisIndex].transform.position;
                 // Faces the car toward the finish; without one it keeps the prefab's rotation.
@@ -369,7 +369,7 @@ public class IngameManager : MonoBehaviour
 			return;
 		}
 		if (EndTrafficPosi != null && EndTrafficIndex < AllAiTraffic.Length && EndTrafficPosi != null) {
-			Transform TRAFFIC = (Transform)Instantiate (AllAiTraffic [EndTrafficIndex]);
+			Transform TRAFFIC = Instantiate (AllAiTraffic [EndTrafficIndex]);
 			// SpeedController is turned off so the AI speed set below decides how fast the car
 			// goes.
 			if (TRAFFIC.GetComponent<SpeedController>()) {
