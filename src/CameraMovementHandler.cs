@@ -88,7 +88,7 @@ public class CameraMovementHandler : MonoBehaviour
 					if(t.phase == TouchPhase.Began)
 					{
 						initialPos = Input.mousePosition;	
-						isSingleTouchEnabled = true;;
+						isSingleTouchEnabled = true;
 					}
 					if(t.phase == TouchPhase.Canceled || t.phase == TouchPhase.Ended)
 					{

@@ -95,7 +95,7 @@ public class IngameManager : MonoBehaviour
 			// In the other mode the driving controls and the damage bar start hidden.
 			// HideCountDown shows the controls once the countdown ends.
 			Controlls.SetActive (false);
-			DamageBar.gameObject.transform.parent.gameObject.SetActive (false);
+			DamageBar.transform.parent.gameObject.SetActive (false);
 
 			// Random.Range with ints excludes the upper bound, so this gives 0..4, and the level
 			// number is 1..5.
@@ -368,7 +368,7 @@ public class IngameManager : MonoBehaviour
 			CancelInvoke ("GenarateEndTraffic");
 			return;
 		}
-		if (EndTrafficPosi != null && EndTrafficIndex < AllAiTraffic.Length && EndTrafficPosi != null) {
+		if (EndTrafficPosi != null && EndTrafficIndex < AllAiTraffic.Length) {
 			Transform TRAFFIC = Instantiate (AllAiTraffic [EndTrafficIndex]);
 			// SpeedController is turned off so the AI speed set below decides how fast the car
 			// goes.

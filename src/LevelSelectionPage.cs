@@ -87,7 +87,7 @@ public class LevelSelectionPage : MonoBehaviour {
 		{
 			for(int j = 0; j < LevelsParent.transform.GetChild(i).childCount; j++)
 			{
-				LevelnumberObj = LevelsParent.transform.GetChild (i).gameObject.transform.GetChild (j).gameObject;
+				LevelnumberObj = LevelsParent.transform.GetChild (i).GetChild (j).gameObject;
 				if (LevelnumberObj.name == "Text") {
 				LevelnumberObj.GetComponent<Text>().text = "关卡  "+(i+1);
 				}

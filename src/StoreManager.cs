@@ -44,9 +44,7 @@ public class StoreManager : MonoBehaviour {
 
 	public static void ADDCOINS(int coins)
 	{
-		int temp = GET_COINS();
-		temp = temp + coins;
-		SET_COINS(temp);
+		SET_COINS(GET_COINS() + coins);
 	}
 
 	/// <summary>
@@ -68,8 +66,7 @@ public class StoreManager : MonoBehaviour {
 	{
 		init();
 		// init has already written the key, so the default of 1 is never returned.
-		int coins = PlayerPrefs.GetInt(KEY_COINS, 1);
-		return coins;
+		return PlayerPrefs.GetInt(KEY_COINS, 1);
 	}
 
 	static void SET_COINS(int coins)
