@@ -9,7 +9,7 @@ public class CheckTrigger : MonoBehaviour {
 		public hoMove AICar;
 	
 	GameObject Cube;
-	int Temp = 0;
+	int CubeCount = 0;
 	
 	public GameObject ShieldEffect;
 	
@@ -33,8 +33,8 @@ public class CheckTrigger : MonoBehaviour {
 		if(Input.GetKeyDown(KeyCode.Z) && Cube != null)
 		{
 			GameObject Cubo = Object.Instantiate(Cube);
-			Temp++;
-			Cubo.name = "Cube_"+Temp;
+			CubeCount++;
+			Cubo.name = "Cube_"+CubeCount;
 			Cubo.transform.position = gameObject.transform.position;
 			Cubo.transform.rotation = gameObject.transform.rotation;
 		}

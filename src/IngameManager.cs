@@ -435,10 +435,10 @@ public class IngameManager : MonoBehaviour
 
 
             // 设置启动/停止按钮的文本
-            Transform ssj = rccCanvas.transform.Find("Dashboard/Start/Kill Engine Button/Text");
-            if (ssj)
+            Transform killEngine = rccCanvas.transform.Find("Dashboard/Start/Kill Engine Button/Text");
+            if (killEngine)
             {
-                ssj.gameObject.GetComponent<Text>().text = "启动/停止";
+                killEngine.gameObject.GetComponent<Text>().text = "启动/停止";
             }
 
             // 设置 D 档的文本
@@ -504,17 +504,17 @@ public class IngameManager : MonoBehaviour
 
 
             // 安全装置
-            Transform anquanExit = rccCanvas.transform.Find("Options Panel/ABS Button/Text");
-            if (anquanExit)
+            Transform abs = rccCanvas.transform.Find("Options Panel/ABS Button/Text");
+            if (abs)
             {
-                anquanExit.gameObject.GetComponent<Text>().text = "安全装置";
+                abs.gameObject.GetComponent<Text>().text = "安全装置";
             }
 
             // 选项A
-            Transform exitA = rccCanvas.transform.Find("Options Panel/Spawn/Text");
-            if (exitA)
+            Transform spawn = rccCanvas.transform.Find("Options Panel/Spawn/Text");
+            if (spawn)
             {
-                exitA.gameObject.GetComponent<Text>().text = "选项A";
+                spawn.gameObject.GetComponent<Text>().text = "选项A";
             }
 
 
@@ -900,10 +900,10 @@ public class IngameManager : MonoBehaviour
                 {
                     // Any direct child whose name contains TITTLE gets the title, so more than one
                     // title text can be set.
-                    Transform name6 = pausePage1.GetChild(c1);
-                    if (name6.gameObject.name.Contains("TITTLE"))
+                    Transform child = pausePage1.GetChild(c1);
+                    if (child.gameObject.name.Contains("TITTLE"))
                     {
-                        Text txt5 = name6.gameObject.GetComponent<Text>();
+                        Text txt5 = child.gameObject.GetComponent<Text>();
                         if (txt5)
                         {
                             txt5.text = "暂停";
@@ -918,10 +918,10 @@ public class IngameManager : MonoBehaviour
                 home.gameObject.GetComponent<Text>().text = "菜单";
             }
 
-            Transform repet = rccCanvas.transform.Find("PAUSE PAGE/RETRY/Text");
-            if (repet)
+            Transform retry = rccCanvas.transform.Find("PAUSE PAGE/RETRY/Text");
+            if (retry)
             {
-                repet.gameObject.GetComponent<Text>().text = "重新开始";
+                retry.gameObject.GetComponent<Text>().text = "重新开始";
             }
 
             Transform pausePage2 = rccCanvas.transform.Find("PAUSE PAGE/CONTINUE/Text");
@@ -930,20 +930,20 @@ public class IngameManager : MonoBehaviour
                 pausePage2.gameObject.GetComponent<Text>().text = "继续";
             }
 
-            Transform quw_Ads = rccCanvas.transform.Find("PAUSE PAGE/NOADS");
-            if (quw_Ads)
+            Transform noAds = rccCanvas.transform.Find("PAUSE PAGE/NOADS");
+            if (noAds)
             {
                 // Each unwanted button is moved far off-canvas and also deactivated, so
                 // reactivating it somewhere else still leaves it out of view.
-                quw_Ads.transform.localPosition = Vector3.one * 1000;
-                quw_Ads.gameObject.SetActive(false);
+                noAds.transform.localPosition = Vector3.one * 1000;
+                noAds.gameObject.SetActive(false);
             }
 
-            Transform gif = rccCanvas.transform.Find("PAUSE PAGE/MORE COINS");
-            if (gif)
+            Transform moreCoins = rccCanvas.transform.Find("PAUSE PAGE/MORE COINS");
+            if (moreCoins)
             {
-                gif.transform.localPosition = Vector3.one * 1000;
-                gif.gameObject.SetActive(false);
+                moreCoins.transform.localPosition = Vector3.one * 1000;
+                moreCoins.gameObject.SetActive(false);
             }
 
             // 完成
@@ -953,10 +953,10 @@ public class IngameManager : MonoBehaviour
                 int childCount = levelComplete.childCount;
                 for (int i = 0; i < childCount; i++)
                 {
-                    var name2 = levelComplete.GetChild(i);
-                    if (name2.gameObject.name.Contains("TITTLE"))
+                    var child = levelComplete.GetChild(i);
+                    if (child.gameObject.name.Contains("TITTLE"))
                     {
-                        Text txt = name2.gameObject.GetComponent<Text>();
+                        Text txt = child.gameObject.GetComponent<Text>();
                         if (txt)
                         {
                             txt.text = "完成";
@@ -1040,10 +1040,10 @@ public class IngameManager : MonoBehaviour
                 int childCount2 = levelFail1.childCount;
                 for (int c1 = 0; c1 < childCount2; c1++)
                 {
-                    Transform name3 = levelFail1.GetChild(c1);
-                    if (name3.gameObject.name.Contains("TITTLE"))
+                    Transform child = levelFail1.GetChild(c1);
+                    if (child.gameObject.name.Contains("TITTLE"))
                     {
-                        Text txt2 = name3.gameObject.GetComponent<Text>();
+                        Text txt2 = child.gameObject.GetComponent<Text>();
                         if (txt2)
                         {
                             txt2.text = "失败";
