@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 using static Play;
 
-/// <summary>The jobs of the scene "Menu", one test each.</summary>
+/// <summary>What the scene "Menu" does, one test each.</summary>
 public class MenuTests
 {
 	[Fact]

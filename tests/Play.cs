@@ -8,7 +8,7 @@ using Xunit;
 // The game keeps its state in statics: one test at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>Starts the start's scenes from a clean state and reads what they show.</summary>
+/// <summary>Starts the console start's scenes from a clean state and reads what they show.</summary>
 static class Play
 {
 	public static StringWriter Log;

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static Play;
 
-/// <summary>The jobs of the scene "Theme_1", one test each.</summary>
+/// <summary>What the scene "Theme_1" does, one test each.</summary>
 public class RaceTests
 {
 	[Fact]
