@@ -13,7 +13,7 @@ public class RaceTests
 		Transform bus = GameObject.Find("Bus1(Clone)").transform;
 		Assert.NotNull(GameObject.Find("Level1(Clone)"));
 		Assert.Equal(GameObject.Find("Player_posi").transform.position, bus.position);
-		Assert.False(GameObject.Find("Player_posi").GetComponent<Renderer>().enabled);
+		Assert.False(Get<Renderer>("Player_posi").enabled);
 		Assert.Equal("Sky1", RenderSettings.skybox.name);
 		Assert.True(Playing("InGameMusic"));
 		Assert.Equal("02:00", Text("RCCCanvas/TimerStrip/Timer"));
@@ -126,11 +126,11 @@ public class RaceTests
 		Assert.True(IngameManager.isShieldActivated);
 		Assert.False(Shown("RCCCanvas/BoosterBtn"));
 		Assert.True(Shown("BoosterEffect"));
-		Assert.True(GameObject.Find("Bus1(Clone)").transform.Find("ShieldEffect").gameObject.activeSelf);
+		Assert.True(At("Bus1(Clone)/ShieldEffect").gameObject.activeSelf);
 		Do("wait 5");
 		Assert.False(IngameManager.isShieldActivated);
 		Assert.False(Shown("BoosterEffect"));
-		Assert.False(GameObject.Find("Bus1(Clone)").transform.Find("ShieldEffect").gameObject.activeSelf);
+		Assert.False(At("Bus1(Clone)/ShieldEffect").gameObject.activeSelf);
 	}
 
 	[Theory]
@@ -212,7 +212,7 @@ public class RaceTests
 		Do("wait 5");
 		Vector3 end = GameObject.Find("AI_TRAFFIC_END").transform.position;
 		var cars = Engine.Objects.Where(g => g.name.StartsWith("Traffic") && g.activeSelf).ToList();
-		var track = GameObject.Find("Waypoints_TRACK").GetComponent<RCC_AIWaypointsContainer>().waypoints;
+		var track = Get<RCC_AIWaypointsContainer>("Waypoints_TRACK").waypoints;
 		var start = cars.Select(c => c.transform).Where(t => t.position != end).ToList();
 		Assert.Equal(new[] { 0, 5, 10, 15 }.Select(i => track[i].position), start.Select(t => t.position));
 		Assert.Equal(new[] { 80f, 70f, 60f }, cars.Where(c => c.transform.position == end).Select(c => c.GetComponent<RCC_AICarController>().maximumSpeed));
